@@ -20,9 +20,9 @@ internal class SM
 
     public string PrgStartDIR2()
     {
-        // Appends a backslash so callers can concatenate a file name directly onto the folder
-        // path.
-        s = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\";
+        // Appends the directory separator so callers can concatenate a file name directly onto
+        // the folder path.
+        s = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + System.IO.Path.DirectorySeparatorChar;
         return s; 
     }
 

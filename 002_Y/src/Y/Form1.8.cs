@@ -1,8 +1,12 @@
 using System;
+using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Net.Http;
 using System.Windows.Forms;
+using System.Runtime.InteropServices;
 using System.Security.Cryptography;
+using System.Text;
 
 namespace Y
 {
@@ -25,6 +29,112 @@ namespace Y
 
         // 암호화에 사용할 비밀번호
         private static readonly string EncryptionPassword = "ENCRYPTION_PASSWORD_PLACEHOLDER";
+
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
+        private static extern int GetPrivateProfileString(string section, string key, string Defalut, StringBuilder retVal, int size, string lpFileName);
+
+        // The grid and the report code read cells by these positions.
+        private static readonly string[] Table1Columns = { "번호", "상호명", "미수금", "전화", "대표자명", "휴대폰번호", "이메일", "팩스", "주소1", "주소2", "우편번호", "사업자번호", "담당자", "유입경로", "주문번호", "결제방법", "메모", "거래분류", "가입일", "만기일", "구매상품", "수량", "등급" };
+
+        private string[] m_args;
+        private SM sm = new SM();
+        private int smsLimit = 90;
+        private DataTable Table1;
+
+        public Form1(string[] args)
+        {
+            m_args = args;
+
+            // 회원 데이터: 프로그램 폴더의 Table1.xml (없으면 빈 표)
+            Table1 = new DataTable("Table1");
+            if (File.Exists(Table1File()))
+            {
+                Table1.ReadXml(Table1File());
+            }
+            else
+            {
+                foreach (string c in Table1Columns) Table1.Columns.Add(c, c == "만기일" ? typeof(int) : typeof(string));
+            }
+
+            InitializeComponent();
+
+            ALL_HW = FIEND_HW = Table1.Rows.Count;
+            TextSee();
+        }
+
+        private string Table1File()
+        {
+            return sm.PrgStartDIR2() + "Table1.xml";
+        }
+
+        private void SaveTable1()
+        {
+            Table1.WriteXml(Table1File(), XmlWriteMode.WriteSchema);
+        }
+
+        private void button6_Click(object sender, EventArgs e)
+        {
+            Validate();
+            table1BindingSource.EndEdit();
+            SaveTable1();
+        }
+
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            table1BindingSource.EndEdit();
+            SaveTable1();
+        }
+
+        private void TextSee()
+        {
+            lblCount.Text = "전체 회원: " + _CM(ALL_HW) + " 명    검색: " + _CM(FIEND_HW) + " 명";
+        }
+
+        private void MSG(string s)
+        {
+            MessageBox.Show(s.Split('^')[0]);
+        }
+
+        private string _SMS_TEL_NUM(string s)
+        {
+            if (s == null) return "";
+            string text = "";
+            foreach (char c in s)
+            {
+                if (c >= '0' && c <= '9') text += c.ToString();
+            }
+            return text;
+        }
+
+        private double _D(string s)
+        {
+            int num = 0;
+            string text = "";
+            while (num < s.Length)
+            {
+                if (s[num] == 49 || s[num] == 50 || s[num] == 51 || s[num] == 52 || s[num] == 53 || s[num] == 54 || s[num] == 55 || s[num] == 56 || s[num] == 57 || s[num] == 48 || s[num] == 45 || s[num] == '.')
+                {
+                    text += s[num].ToString();
+                }
+                num++;
+            }
+            s = text;
+            if (s.Length > 15 || s.Length == 0)
+            {
+                return 0.0;
+            }
+            return Convert.ToDouble(s);
+        }
+
+        private double _i(TextBox t)
+        {
+            return _D(t.Text);
+        }
+
+        private string _CM(double d)
+        {
+            return d.ToString("#,##0");
+        }
 
         private sealed class MenuSelectionRenderer : ToolStripProfessionalRenderer
         {

@@ -147,7 +147,7 @@ namespace Y
 		{
 			using (var deriveBytes = new Rfc2898DeriveBytes(
 				password,
-				Encoding.UTF8.GetBytes("Salt1234"), // 암호화할 때 사용한 salt와 동일
+				Encoding.UTF8.GetBytes("SALT_PLACEHOLDER"), // Form_SETUP이 암호화할 때 사용한 salt와 동일
 				10000))
 			{
 				return deriveBytes.GetBytes(32);
