@@ -26,6 +26,19 @@ internal class SM
         return s; 
     }
 
+    /// <summary>
+    /// Opens a page or a file with its default program, as Process.Start does on Windows. Mono
+    /// on Linux does not hand such a start to xdg-open (it throws Win32Exception "Cannot find the
+    /// specified file"), so there xdg-open is started with it.
+    /// </summary>
+    public void OpenPage(string page)
+    {
+        if (Environment.OSVersion.Platform == PlatformID.Unix)
+            System.Diagnostics.Process.Start("xdg-open", "\"" + page + "\"");
+        else
+            System.Diagnostics.Process.Start(page);
+    }
+
     public string TO_Day()
     {
         // Takes the first 10 characters of the culture-dependent date text and drops hyphens, so

@@ -604,7 +604,7 @@ namespace RALNORIX
         private void SMS_ADD_Click(object sender, EventArgs e)
         {
             TopMost = false;
-            Process.Start("https://vendor.example/SMS/SMSCHARGE.html");
+            sm.OpenPage("https://vendor.example/SMS/SMSCHARGE.html");
         }
 
         protected override void Dispose(bool disposing)

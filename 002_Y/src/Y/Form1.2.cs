@@ -429,7 +429,7 @@ function grad(ctx,c1,c2){let g=ctx.createLinearGradient(0,0,0,320);g.addColorSto
                 // Opens the file with the default handler for .html, normally the browser. The
                 // charts and the font load from CDNs, so without network access the page shows the
                 // cards but no charts.
-                Process.Start(file);
+                sm.OpenPage(file);
             }
             catch (Exception ex)
             {

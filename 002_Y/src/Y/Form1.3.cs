@@ -511,7 +511,7 @@ function grad(ctx,c1,c2){let g=ctx.createLinearGradient(0,0,0,340);g.addColorSto
                 // Opens the file with its associated application, normally the default browser.
                 // The charts load Chart.js and the font from the network, so without network
                 // access the page shows only the table and cards.
-                Process.Start(filePath);
+                sm.OpenPage(filePath);
             }
             catch (Exception ex)
             {

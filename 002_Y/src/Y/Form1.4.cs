@@ -577,7 +577,7 @@ const regionColors=[
                 File.WriteAllText(path, html, Encoding.UTF8);
                 // Starting a path opens the report with whatever program Windows associates with
                 // .html.
-                System.Diagnostics.Process.Start(path);
+                sm.OpenPage(path);
             }
             catch (Exception ex)
             {

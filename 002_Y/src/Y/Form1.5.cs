@@ -497,7 +497,7 @@ const CH_BG=" + bgJson + @";
 
                 // The path is handed to the shell, so the report opens in whatever program is
                 // registered for .html files.
-                Process.Start(filePath);
+                sm.OpenPage(filePath);
             }
             catch (Exception ex)
             {

@@ -680,7 +680,7 @@ const CH_BG=" + chBgJson + @";
                 File.WriteAllText(path, html, Encoding.UTF8);
                 // The file is opened with its default handler. In .NET Framework, Process.Start
                 // with a file path uses the shell.
-                System.Diagnostics.Process.Start(path);
+                sm.OpenPage(path);
             }
             catch (Exception ex)
             {

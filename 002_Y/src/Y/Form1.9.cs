@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -111,7 +110,7 @@ bar('c3'," + CountJson(productCount) + @");
                 if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
                 string file = Path.Combine(folder, "RALNORIX_회원통계_" + today.ToString("yyyyMMdd") + ".html");
                 File.WriteAllText(file, html, Encoding.UTF8);
-                Process.Start(file);
+                sm.OpenPage(file);
             }
             catch (Exception ex)
             {

@@ -829,7 +829,7 @@ namespace Y
 		{
 			this.TopMost = false;
 
-			Process.Start("https://sms-service.example/SMS/SMSCHARGE.html");
+			sm.OpenPage("https://sms-service.example/SMS/SMSCHARGE.html");
 
 		}
 
