@@ -130,7 +130,8 @@ namespace Y.Tests
                 else if (handlers.TryGetValue(name, out Action<Form> handler))
                 {
                     seen.Add(f);
-                    handler(f);
+                    // Run after this tick, so that the timer can answer the dialogs the handler opens.
+                    f.BeginInvoke((Action)(() => handler(f)));
                 }
             }
         }
