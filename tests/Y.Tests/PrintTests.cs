@@ -32,15 +32,7 @@ namespace Y.Tests
             return pdf;
         }
 
-        static string Tool(string name, string args)
-        {
-            var p = Process.Start(new ProcessStartInfo(name, args) { UseShellExecute = false, RedirectStandardOutput = true });
-            string output = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return output;
-        }
-
-        static int Pages(string pdf) => int.Parse(Tool("pdfinfo", "\"" + pdf + "\"").Split('\n').First(l => l.StartsWith("Pages:")).Substring(6).Trim());
+        static int Pages(string pdf) => int.Parse(Ui.Tool("pdfinfo", "\"" + pdf + "\"").Split('\n').First(l => l.StartsWith("Pages:")).Substring(6).Trim());
 
         /// <summary>Accepts the print dialog as a user clicks its OK button.</summary>
         static Dialogs AcceptPrint() => new Dialogs().On("DialogForm", f => f.AcceptButton.PerformClick());
@@ -59,7 +51,7 @@ namespace Y.Tests
             }));
             Assert.NotNull(pdf);
             Assert.Equal(1, Pages(pdf));
-            string text = Tool("pdftotext", "\"" + pdf + "\" -");
+            string text = Ui.Tool("pdftotext", "\"" + pdf + "\" -");
             Assert.Contains("김가게", text);
             Assert.Contains("서울시 중구 세종대로 1", text);
             Assert.Contains("04524", text);
@@ -154,7 +146,7 @@ namespace Y.Tests
             }));
             Assert.NotNull(pdf);
             Assert.Equal(2, Pages(pdf));
-            string text = Tool("pdftotext", "\"" + pdf + "\" -");
+            string text = Ui.Tool("pdftotext", "\"" + pdf + "\" -");
             Assert.Contains("회원17", text);
         }
     }

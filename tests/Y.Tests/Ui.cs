@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -24,18 +25,35 @@ namespace Y.Tests
 
         public static string SettingsFile => typeof(Form1).Assembly.Location + "_SETUP.TMD";
 
-        /// <summary>Runs body on an STA thread, as Program.Main runs the program.</summary>
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static readonly Thread ui = StartUiThread();
+
+        /// <summary>
+        /// One STA thread runs every window, as Program.Main does: Mono's synchronization context
+        /// posts to the thread that first made it.
+        /// </summary>
+        static Thread StartUiThread()
+        {
+            var thread = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return thread;
+        }
+
+        /// <summary>Runs body on the window thread and waits for it.</summary>
         public static void Run(Action body)
         {
             ExceptionDispatchInfo error = null;
-            var thread = new Thread(() =>
+            using (var done = new ManualResetEventSlim())
             {
-                try { body(); }
-                catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                work.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
+                    finally { done.Set(); }
+                });
+                done.Wait();
+            }
             error?.Throw();
         }
 
@@ -73,6 +91,15 @@ namespace Y.Tests
         public static void Click(object owner, string button) => Get<Button>(owner, button).PerformClick();
 
         public static void Menu(Form1 form, string item) => Get<ToolStripMenuItem>(form, item).PerformClick();
+
+        /// <summary>Runs a command and returns what it prints.</summary>
+        public static string Tool(string name, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo(name, args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return output;
+        }
 
         /// <summary>Pumps the message loop until the condition holds or ten seconds pass.</summary>
         public static void Until(Func<bool> condition)
