@@ -38,8 +38,6 @@ namespace Y.Tests
                     TextBox name = Ui.Get<TextBox>(form, "상호명");
                     form.ActiveControl = name;
                     name.Text = "김가게 본점";
-                    // Clicking the button takes the focus from the box, which hands the edit to the row.
-                    form.ActiveControl = Ui.Get<Button>(form, "button6");
                     Ui.Click(form, "button6");
 
                     var saved = new DataTable();
@@ -112,7 +110,7 @@ namespace Y.Tests
         }
 
         [Fact]
-        public void Button12_puts_the_picked_grade_into_the_grade_box()
+        public void Button12_puts_the_picked_grade_into_the_grade_box_and_button6_saves_it()
         {
             var list = new DataTable("LIST");
             list.Columns.Add("코드");
@@ -128,6 +126,11 @@ namespace Y.Tests
                 {
                     Ui.Click(form, "button12");
                     Assert.Equal("B - 실버", Ui.Get<TextBox>(form, "등급").Text);
+                    Ui.Click(form, "button6");
+
+                    var saved = new DataTable();
+                    saved.ReadXml(Path.Combine(Ui.Dir, "Table1.xml"));
+                    Assert.Equal("B - 실버", saved.Rows[0]["등급"]);
                     form.Close();
                 }
             });

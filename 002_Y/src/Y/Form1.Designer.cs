@@ -245,7 +245,7 @@ namespace Y
             // 
             // 상호명
             // 
-            this.상호명.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "상호명", true));
+            this.상호명.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "상호명", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.상호명.Location = new System.Drawing.Point(90, 35);
             this.상호명.Name = "상호명";
             this.상호명.Size = new System.Drawing.Size(220, 23);
@@ -261,7 +261,7 @@ namespace Y
             // 
             // 대표자명
             // 
-            this.대표자명.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "대표자명", true));
+            this.대표자명.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "대표자명", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.대표자명.Location = new System.Drawing.Point(90, 63);
             this.대표자명.Name = "대표자명";
             this.대표자명.Size = new System.Drawing.Size(220, 23);
@@ -278,7 +278,7 @@ namespace Y
             // 
             // 전화
             // 
-            this.전화.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "전화", true));
+            this.전화.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "전화", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.전화.Location = new System.Drawing.Point(90, 91);
             this.전화.Name = "전화";
             this.전화.Size = new System.Drawing.Size(220, 23);
@@ -294,7 +294,7 @@ namespace Y
             // 
             // 휴대폰번호
             // 
-            this.휴대폰번호.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "휴대폰번호", true));
+            this.휴대폰번호.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "휴대폰번호", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.휴대폰번호.Location = new System.Drawing.Point(90, 119);
             this.휴대폰번호.Name = "휴대폰번호";
             this.휴대폰번호.Size = new System.Drawing.Size(220, 23);
@@ -311,7 +311,7 @@ namespace Y
             // 
             // 이메일
             // 
-            this.이메일.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "이메일", true));
+            this.이메일.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "이메일", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.이메일.Location = new System.Drawing.Point(90, 147);
             this.이메일.Name = "이메일";
             this.이메일.Size = new System.Drawing.Size(220, 23);
@@ -328,7 +328,7 @@ namespace Y
             // 
             // 우편번호
             // 
-            this.우편번호.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "우편번호", true));
+            this.우편번호.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "우편번호", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.우편번호.Location = new System.Drawing.Point(90, 175);
             this.우편번호.Name = "우편번호";
             this.우편번호.Size = new System.Drawing.Size(220, 23);
@@ -344,7 +344,7 @@ namespace Y
             // 
             // 주소1
             // 
-            this.주소1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "주소1", true));
+            this.주소1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "주소1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.주소1.Location = new System.Drawing.Point(90, 203);
             this.주소1.Name = "주소1";
             this.주소1.Size = new System.Drawing.Size(220, 23);
@@ -361,7 +361,7 @@ namespace Y
             // 
             // 주소2
             // 
-            this.주소2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "주소2", true));
+            this.주소2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "주소2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.주소2.Location = new System.Drawing.Point(90, 231);
             this.주소2.Name = "주소2";
             this.주소2.Size = new System.Drawing.Size(220, 23);
@@ -378,7 +378,7 @@ namespace Y
             // 
             // 구매상품
             // 
-            this.구매상품.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "구매상품", true));
+            this.구매상품.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "구매상품", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.구매상품.Location = new System.Drawing.Point(90, 259);
             this.구매상품.Name = "구매상품";
             this.구매상품.Size = new System.Drawing.Size(220, 23);
@@ -395,7 +395,7 @@ namespace Y
             // 
             // 등급
             // 
-            this.등급.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "등급", true));
+            this.등급.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.table1BindingSource, "등급", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.등급.Location = new System.Drawing.Point(90, 287);
             this.등급.Name = "등급";
             this.등급.Size = new System.Drawing.Size(190, 23);
