@@ -151,7 +151,9 @@ namespace Y
                 var rect = new Rectangle(Point.Empty, e.Item.Size);
                 var background = e.Item.BackColor;
 
-                using (var brush = new SolidBrush(Highlighted(e.Item) ? selectedBackColor : background))
+                using (var brush = new SolidBrush(e.Item.Selected || (e.Item is ToolStripMenuItem menuItem && menuItem.Pressed)
+                    ? selectedBackColor
+                    : background))
                 {
                     e.Graphics.FillRectangle(brush, rect);
                 }
@@ -159,14 +161,11 @@ namespace Y
 
             protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
             {
-                e.TextColor = Highlighted(e.Item) ? Color.White : e.Item.ForeColor;
+                // Uses the same test as the background fill so text and background highlight
+                // together.
+                bool highlighted = e.Item.Selected || (e.Item is ToolStripMenuItem menuItem && menuItem.Pressed);
+                e.TextColor = highlighted ? Color.White : e.Item.ForeColor;
                 base.OnRenderItemText(e);
-            }
-
-            // Text and background highlight together.
-            private static bool Highlighted(ToolStripItem item)
-            {
-                return item.Selected || (item is ToolStripMenuItem menuItem && menuItem.Pressed);
             }
         }
     }
