@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Xunit;
 
 namespace Y.Tests
@@ -13,11 +15,15 @@ namespace Y.Tests
 
         static string Date(int days) => DateTime.Today.AddDays(days).ToString("yyyyMMdd");
 
-        /// <summary>Clicks the menu item on a started window over the rows and returns the page.</summary>
+        /// <summary>
+        /// Clicks the menu item on a started window over the rows and returns the page, after
+        /// checking that its header and footer give the minute it was made.
+        /// </summary>
         static string Report(string item, string folder, string name, params object[][] rows)
         {
             string file = Path.Combine(folder, name + "_" + Day + ".html");
             File.Delete(file);
+            string before = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             Ui.Run(() =>
             {
                 using (Form1 form = Ui.Start(rows))
@@ -28,7 +34,11 @@ namespace Y.Tests
                     form.Close();
                 }
             });
-            return File.ReadAllText(file);
+            string html = File.ReadAllText(file);
+            string[] made = { before, DateTime.Now.ToString("yyyy-MM-dd HH:mm") };
+            foreach (Match stamp in Regex.Matches(html, @"(?:생성일:|자동 생성) (\d{4}-\d\d-\d\d \d\d:\d\d)"))
+                Assert.Contains(stamp.Groups[1].Value, made);
+            return html;
         }
 
         static string Report(string item, string name, params object[][] rows) =>
@@ -58,24 +68,38 @@ namespace Y.Tests
         {
             string html = Report("만기일통계ToolStripMenuItem", "RALNORIX_만기일통계",
                 new object[] { "만기일", int.Parse(Date(0)) },
-                new object[] { "만기일", int.Parse(Date(10)) },
+                new object[] { "만기일", int.Parse(Date(10)), "거래분류", "A\"B" },
                 new object[] { "만기일", int.Parse(Date(-1)) },
                 new object[] { "상호명", "만기 없음" });
             Assert.Equal("2", Card(html, "✅ 만기 유효"));
             Assert.Equal("1", Card(html, "🚨 만기 초과"));
             Assert.Equal("1", Card(html, "⚡ 오늘 만기"));
             Assert.Equal("1", Card(html, "❓ 만기 미설정"));
+            Assert.Contains("\"A\\u0022B\"", html);
         }
 
         [Fact]
         public void Yearly_report_counts_sign_ups_per_year()
         {
-            string html = Report("GRAPH_YEARLY", "RALNORIX_연도별가입통계",
-                new object[] { "가입일", "20230105" },
-                new object[] { "가입일", "20230720" },
-                new object[] { "가입일", "20240301" });
+            // The chart data stay script numbers where the culture writes a decimal comma.
+            CultureInfo culture = null;
+            Ui.Run(() => { culture = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE"); });
+            string html;
+            try
+            {
+                html = Report("GRAPH_YEARLY", "RALNORIX_연도별가입통계",
+                    new object[] { "가입일", "20230105", "거래분류", "도매\"소매" },
+                    new object[] { "가입일", "20230720" },
+                    new object[] { "가입일", "20240301" });
+            }
+            finally
+            {
+                Ui.Run(() => Thread.CurrentThread.CurrentCulture = culture);
+            }
             Assert.Matches(@"<tr><td><b>2023</b></td><td><b>2</b></td>", html);
             Assert.Matches(@"<tr><td><b>2024</b></td><td><b>1</b></td>", html);
+            Assert.Contains("const d=[0.0,-50.0];", html);
+            Assert.Contains("{label:\"도매\\u0022소매\",", html);
         }
 
         [Fact]
@@ -95,13 +119,16 @@ namespace Y.Tests
         public void Channel_report_counts_members_per_sign_up_channel()
         {
             string html = Report("GRAPH_WEBSITE", "RALNORIX_유입경로별통계",
-                new object[] { "유입경로", "[N] 스토어", "가입일", Date(-3) },
-                new object[] { "유입경로", "[N]", "가입일", Date(-400) },
+                new object[] { "유입경로", "[N] 스토어", "가입일", Date(-3), "만기일", int.Parse(Date(5)), "등급", "A\\B" },
+                new object[] { "유입경로", "[N]", "가입일", Date(-400), "만기일", int.Parse(Date(-5)) },
                 new object[] { "유입경로", "[쿠팡]", "가입일", Date(-3) },
                 new object[] { "유입경로", "전화 주문", "가입일", Date(-3) });
             Assert.Equal("2", Card(html, "🟢 네이버 [N]"));
             Assert.Equal("1", Card(html, "🟤 쿠팡 [쿠팡]"));
             Assert.Equal("1", Card(html, "🔵 직접가입/기타"));
+            // The active-rate chart plots the share of members whose term runs, per channel.
+            Assert.Contains("{label:'활성률',data:[50.0,0.0,0.0,0.0,0.0],", html);
+            Assert.Contains("labels:[\"A\\u005cB\"],", html);
         }
 
         [Fact]
@@ -110,10 +137,11 @@ namespace Y.Tests
             string html = Report("GRAPH_WEBSITE_1Y", "RALNORIX_유입경로별통계_최근1년",
                 new object[] { "유입경로", "[N] 스토어", "가입일", Date(-3) },
                 new object[] { "유입경로", "[N]", "가입일", Date(-400) },
-                new object[] { "유입경로", "[쿠팡]", "가입일", Date(-3) },
+                new object[] { "유입경로", "[쿠팡]", "가입일", Date(-3), "구매상품", "27\" 모니터" },
                 new object[] { "유입경로", "전화 주문", "가입일", Date(-3) });
             Assert.Equal("1", Card(html, "🟢 네이버 [N]"));
             Assert.Equal("1", Card(html, "🔵 직접가입/기타"));
+            Assert.Contains("labels:[\"27\\u0022 모니터\"],", html);
         }
     }
 }

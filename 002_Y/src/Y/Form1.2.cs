@@ -197,9 +197,8 @@ namespace Y
                     catValid.Add(dueCategoryValid.ContainsKey(c) ? dueCategoryValid[c] : 0);
                     catExp.Add(dueCategoryExpired.ContainsKey(c) ? dueCategoryExpired[c] : 0);
                 }
-                // Labels are wrapped in quotes with no escaping, so the JSON arrays are built by
-                // hand rather than with a serializer.
-                var catLabelsJson = "[" + string.Join(",", catLabels.ConvertAll(l => "\"" + l + "\"")) + "]";
+                // Labels come from grid data, so each goes through _JsStr.
+                var catLabelsJson = "[" + string.Join(",", catLabels.ConvertAll(l => _JsStr(l))) + "]";
                 var catValidJson = "[" + string.Join(",", catValid) + "]";
                 var catExpJson = "[" + string.Join(",", catExp) + "]";
 

@@ -232,9 +232,9 @@ namespace Y
                         cData.Add(val);
                     }
                     string cc = catColors[ci % catColors.Length];
-                    // The category text is placed as is inside a single-quoted JavaScript string.
+                    // The category text goes through _JsStr, as it comes from grid data.
                     // "aa" is appended as the alpha byte of the hex colour.
-                    catDatasets.Append("{label:'" + catList[ci] + "',data:[" + string.Join(",", cData) + "],backgroundColor:'" + cc + "aa',borderRadius:4,borderSkipped:false}");
+                    catDatasets.Append("{label:" + _JsStr(catList[ci]) + ",data:[" + string.Join(",", cData) + "],backgroundColor:'" + cc + "aa',borderRadius:4,borderSkipped:false}");
                     if (ci < catList.Count - 1) catDatasets.Append(",");
                 }
 
@@ -242,9 +242,9 @@ namespace Y
                 string yrLabels = "[" + string.Join(",", yearLabels.ConvertAll(y => "\"" + y + "\"")) + "]";
                 string cntData = "[" + string.Join(",", counts) + "]";
                 string diffData = "[" + string.Join(",", diffs) + "]";
-                // "F1" uses the current culture. The result is written into a comma-joined
-                // JavaScript array, so the number format must use a dot as the decimal separator.
-                string growthData = "[" + string.Join(",", growthRates.ConvertAll(r => r.ToString("F1"))) + "]";
+                // The result is written into a comma-joined JavaScript array, so "F1" uses the
+                // invariant culture and its dot as the decimal separator.
+                string growthData = "[" + string.Join(",", growthRates.ConvertAll(r => r.ToString("F1", System.Globalization.CultureInfo.InvariantCulture))) + "]";
                 string cumData = "[" + string.Join(",", cumulativeData) + "]";
                 string recentLabels = "[" + string.Join(",", recentYears.ConvertAll(y => "\"" + y + "\"")) + "]";
 
@@ -317,7 +317,7 @@ canvas{max-height:340px}
 <body>
 <div class='header'>
   <h1>📅 연도별 회원 가입 통계 리포트</h1>
-  <p>생성일: " + now.ToString("yyyy-MM-dd HH:mm") + @" | 전체 회원: " + _CM(totalCount) + @"명 | 데이터 기간: " + minYear + @" ~ " + maxYear + @"년 (" + yearLabels.Count + @"년간)</p>
+  <p>생성일: " + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + @" | 전체 회원: " + _CM(totalCount) + @"명 | 데이터 기간: " + minYear + @" ~ " + maxYear + @"년 (" + yearLabels.Count + @"년간)</p>
 </div>
 
 <!-- ─── 상단 요약 카드 ─── -->

@@ -305,7 +305,7 @@ namespace Y
                 // Example: 150 of 600 rows with an address gives 25.0. With no addressed rows
                 // every share is 0 instead of a division by zero.
                 foreach (int v in regionValues) pctList.Add(withAddr > 0 ? Math.Round(v * 100.0 / withAddr, 1) : 0);
-                string jsPct = "[" + string.Join(",", pctList.ConvertAll(v => v.ToString("F1"))) + "]";
+                string jsPct = "[" + string.Join(",", pctList.ConvertAll(v => v.ToString("F1", System.Globalization.CultureInfo.InvariantCulture))) + "]";
 
                 string html = @"<!DOCTYPE html>
 <html lang='ko'>

@@ -124,12 +124,10 @@ namespace Y
                 string colorsJson = "[" + string.Join(",", Array.ConvertAll(srcColors, c => "\"" + c + "\"")) + "]";
                 string bgJson = "[" + string.Join(",", Array.ConvertAll(srcLight, c => "\"" + c + "\"")) + "]";
                 string priceJson = "[" + string.Join(",", chPrice) + "]";
-                string actJson = "[" + string.Join(",", cntA) + "]";
-                string mtJson = "[" + string.Join(",", cntM) + "]";
-                // F1 formatting follows the current culture, so the decimal separator can differ
-                // from the one JavaScript expects. The other numbers in the page use ToString() on
+                // F1 is formatted with the invariant culture, so the decimal separator is the dot
+                // that JavaScript expects. The other numbers in the page use ToString() on
                 // integers or on rounded doubles.
-                string arJson = "[" + string.Join(",", Array.ConvertAll(actRate, v => v.ToString("F1"))) + "]";
+                string arJson = "[" + string.Join(",", Array.ConvertAll(actRate, v => v.ToString("F1", System.Globalization.CultureInfo.InvariantCulture))) + "]";
 
                 List<int> allYears = new List<int>();
                 // Every year between the first and last registration year is listed, including
@@ -152,13 +150,13 @@ namespace Y
                 // Keys are sorted so the contract-type axis order stays the same between runs.
                 // Dictionary enumeration order does not guarantee that.
                 List<string> ctKeys = new List<string>(contractMap.Keys); ctKeys.Sort();
-                string ctLbl = "[" + string.Join(",", ctKeys.ConvertAll(l => "\"" + l + "\"")) + "]";
+                string ctLbl = "[" + string.Join(",", ctKeys.ConvertAll(l => _JsStr(l))) + "]";
                 StringBuilder ctD = new StringBuilder();
                 // Every key has a five-slot array, so each channel gets a value for every category
                 // and all datasets line up with ctLbl.
                 for (int s = 0; s < 5; s++) { List<int> d = new List<int>(); foreach (string k in ctKeys) d.Add(contractMap[k][s]); ctD.Append("{label:'" + srcLabels[s] + "',data:[" + string.Join(",", d) + "],backgroundColor:'" + srcColors[s] + "',borderRadius:4,borderSkipped:false}"); if (s < 4) ctD.Append(","); }
                 List<string> gdKeys = new List<string>(gradeMap.Keys); gdKeys.Sort();
-                string gdLbl = "[" + string.Join(",", gdKeys.ConvertAll(l => "\"" + l + "\"")) + "]";
+                string gdLbl = "[" + string.Join(",", gdKeys.ConvertAll(l => _JsStr(l))) + "]";
                 StringBuilder gdD = new StringBuilder();
                 for (int s = 0; s < 5; s++) { List<int> d = new List<int>(); foreach (string k in gdKeys) d.Add(gradeMap[k][s]); gdD.Append("{label:'" + srcLabels[s] + "',data:[" + string.Join(",", d) + "],backgroundColor:'" + srcColors[s] + "',borderRadius:4,borderSkipped:false}"); if (s < 4) gdD.Append(","); }
 
@@ -256,7 +254,7 @@ canvas{max-height:340px}
 <body>
 <div class='header'>
   <h1>🌐 유입 웹사이트별 가입자수 전문 통계 리포트</h1>
-  <p>생성일: " + today.ToString("yyyy-MM-dd HH:mm") + @" | 전체 회원: " + _CM(chTotal) + @"명 | 온라인 유입: " + _CM(onlineTotal) + @"명 (" + onlinePct.ToString() + @"%) | 직접가입: " + _CM(directTotal) + @"명</p>
+  <p>생성일: " + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + @" | 전체 회원: " + _CM(chTotal) + @"명 | 온라인 유입: " + _CM(onlineTotal) + @"명 (" + onlinePct.ToString() + @"%) | 직접가입: " + _CM(directTotal) + @"명</p>
 </div>
 
 <!-- ─── 상단 요약 카드 ─── -->
@@ -374,7 +372,7 @@ canvas{max-height:340px}
 </div>
 
 <div class='footer'>
-  <p>🌐 RALNORIX 유입경로별 통계 리포트 — 자동 생성 " + today.ToString("yyyy-MM-dd HH:mm:ss") + @"</p>
+  <p>🌐 RALNORIX 유입경로별 통계 리포트 — 자동 생성 " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + @"</p>
   <p style='margin-top:4px'>태그 규칙: [N]=네이버 · [11]=11번가 · [쿠팡]=쿠팡 · [AS]=옥션/G마켓 · 없음=직접가입/기타</p>
 </div>
 
@@ -452,11 +450,10 @@ const CH_BG=" + bgJson + @";
   new Chart(ctx,{type:'bar',data:{
     labels:CH_LABELS,
     datasets:[
-      {label:'활성',data:" + actJson + @",backgroundColor:'rgba(52,211,153,.7)',borderRadius:6,borderSkipped:false},
-      {label:'만기',data:" + mtJson + @",backgroundColor:'rgba(248,113,113,.7)',borderRadius:6,borderSkipped:false}
+      {label:'활성률',data:" + arJson + @",backgroundColor:'rgba(52,211,153,.7)',borderRadius:6,borderSkipped:false}
     ]
   },options:{responsive:true,plugins:{legend:{position:'top',labels:{color:'#c8c8ff'}},
-    tooltip:{callbacks:{label:function(c){return c.dataset.label+': '+c.parsed.y.toLocaleString()+'명'}}}},
+    tooltip:{callbacks:{label:function(c){return c.dataset.label+': '+c.parsed.y+'%'}}}},
     scales:{x:{grid:{display:false},stacked:true,ticks:{color:'#9999cc'}},
       y:{grid:GRID,stacked:true,beginAtZero:true,ticks:{color:'#9999cc'}}}}});
 })();

@@ -214,9 +214,8 @@ namespace Y
                 for (int c = 0; c < 5; c++)
                     avgMonthly[c] = monthCnt > 0 ? Math.Round((double)channelCount[c] / monthCnt, 1) : 0;
 
-                // Names and values are wrapped in quotes without escaping. The JSON arrays are
-                // only valid while the text contains no quote or backslash. The same applies to
-                // the label lists built from grid values below.
+                // The fixed names and values are wrapped in quotes without escaping. The label
+                // lists built from grid values below go through _JsStr.
                 string chLabelsJson = "[" + string.Join(",", Array.ConvertAll(chNames, n => "\"" + n + "\"")) + "]";
                 string chDataJson = "[" + string.Join(",", channelCount) + "]";
                 string chColJson = "[" + string.Join(",", Array.ConvertAll(chColors, c => "\"" + c + "\"")) + "]";
@@ -255,7 +254,7 @@ namespace Y
                 // dataset is then read in that same key order so the bars line up with their
                 // labels.
                 sortedGradeKeys.Sort();
-                string gradeLabelsJson = "[" + string.Join(",", sortedGradeKeys.ConvertAll(l => "\"" + l + "\"")) + "]";
+                string gradeLabelsJson = "[" + string.Join(",", sortedGradeKeys.ConvertAll(l => _JsStr(l))) + "]";
                 StringBuilder gradeDatasets = new StringBuilder();
                 for (int c = 0; c < 5; c++)
                 {
@@ -267,7 +266,7 @@ namespace Y
 
                 var sortedTrCodeKeys = new System.Collections.Generic.List<string>(trCodeChannels.Keys);
                 sortedTrCodeKeys.Sort();
-                string codeLabelsJson = "[" + string.Join(",", sortedTrCodeKeys.ConvertAll(l => "\"" + l + "\"")) + "]";
+                string codeLabelsJson = "[" + string.Join(",", sortedTrCodeKeys.ConvertAll(l => _JsStr(l))) + "]";
                 StringBuilder codeDatasets = new StringBuilder();
                 for (int c = 0; c < 5; c++)
                 {
@@ -290,7 +289,7 @@ namespace Y
                 int prodShow = Math.Min(10, prodList.Count);
                 var prodLabels = new System.Collections.Generic.List<string>();
                 for (int i = 0; i < prodShow; i++) prodLabels.Add(prodList[i].Key);
-                string prodLabelsJson = "[" + string.Join(",", prodLabels.ConvertAll(l => "\"" + l + "\"")) + "]";
+                string prodLabelsJson = "[" + string.Join(",", prodLabels.ConvertAll(l => _JsStr(l))) + "]";
                 StringBuilder prodDatasets = new StringBuilder();
                 for (int c = 0; c < 5; c++)
                 {
@@ -399,7 +398,7 @@ canvas{max-height:340px}
 <body>
 <div class='header'>
   <h1>🔍 유입경로별 가입자수 전문 통계 (최근 1년)</h1>
-  <p>생성일: " + today.ToString("yyyy-MM-dd HH:mm") + " | 전체 회원: " + _CM(totalCount) + @"명 | 최근 1년 가입: " + _CM(inPeriodCount) + @"명 | 온라인 유입: " + _CM(fourChTotal) + @"명 (" + fourChPct + @"%)</p>
+  <p>생성일: " + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + " | 전체 회원: " + _CM(totalCount) + @"명 | 최근 1년 가입: " + _CM(inPeriodCount) + @"명 | 온라인 유입: " + _CM(fourChTotal) + @"명 (" + fourChPct + @"%)</p>
   <div class='period-badge'>📅 분석 기간: " + startDay.ToString("yyyy-MM-dd") + " ~ " + today.ToString("yyyy-MM-dd") + @" (최근 365일)</div>
 </div>
 
@@ -535,7 +534,7 @@ canvas{max-height:340px}
 </div>
 
 <div class='footer'>
-  <p>🔍 RALNORIX 유입경로별 통계 리포트 (최근 1년) — 자동 생성 " + today.ToString("yyyy-MM-dd HH:mm:ss") + @"</p>
+  <p>🔍 RALNORIX 유입경로별 통계 리포트 (최근 1년) — 자동 생성 " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + @"</p>
   <p style='margin-top:4px'>분석 기간: " + startDay.ToString("yyyy-MM-dd") + " ~ " + today.ToString("yyyy-MM-dd") + @" | 태그: [N]=네이버 · [11]=11번가 · [쿠팡]=쿠팡 · [AS]=옥션/G마켓</p>
 </div>
 
