@@ -86,6 +86,9 @@ namespace Y.Tests
                     TextBox item = Ui.Get<TextBox>(form, "구매상품");
                     Ui.Call(item, "OnKeyDown", new KeyEventArgs(Keys.F1));
                     Assert.Equal("사과상자", Clipboard.GetText());
+                    // An empty box has nothing to copy and leaves the clipboard as it is.
+                    Ui.Call(Ui.Get<TextBox>(form, "주소2"), "OnKeyDown", new KeyEventArgs(Keys.F1));
+                    Assert.Equal("사과상자", Clipboard.GetText());
                     form.Close();
                 }
             });

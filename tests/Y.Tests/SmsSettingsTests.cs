@@ -108,6 +108,11 @@ namespace Y.Tests
                 Send("SMS_GO_1", "안녕하세요", null, new object[] { "휴대폰번호", "010-12" }));
             Assert.Equal(new[] { "문자를 보낼 내용을 입력해 주세요\n\nSMS 핸드폰 문자발송 입력칸으로 커서를 이동합니다" },
                 Send("SMS_GO_1", " "));
+            // A ten-digit number passes, as in the bulk send, and reaches the billing check.
+            Assert.Contains(Send("SMS_GO_1", "안녕하세요", null, new object[] { "휴대폰번호", "011-123-4567" }),
+                m => m.StartsWith("SMS 요금을 충전하신 후에"));
+            // Over 90 bytes goes as LMS, on the window's thread.
+            Assert.Contains(Send("SMS_GO_1", new string('가', 40)), m => m.StartsWith("LMS 요금을 충전하신 후"));
         }
 
         [Fact]

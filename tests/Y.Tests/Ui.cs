@@ -114,8 +114,8 @@ namespace Y.Tests
     }
 
     /// <summary>
-    /// Answers the windows that open while it lives: message boxes are read and closed, other
-    /// windows go to the handler given for their type.
+    /// Answers the windows that open on the window thread while it lives: message boxes are read
+    /// and closed, other windows go to the handler given for their type.
     /// </summary>
     sealed class Dialogs : IDisposable
     {
@@ -146,7 +146,7 @@ namespace Y.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!f.Visible || seen.Contains(f)) continue;
+                if (!f.Visible || seen.Contains(f) || f.InvokeRequired) continue;
                 string name = f.GetType().Name;
                 if (name == "MessageBoxForm")
                 {

@@ -57,7 +57,7 @@ namespace Y
 		//주소
 		private void 주소1_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.F1)
+			if (e.KeyCode == Keys.F1 && 주소1.Text.Length > 0)
 			{
 				Clipboard.SetText(주소1.Text);
 			}
@@ -65,14 +65,14 @@ namespace Y
 
 		private void 주소2_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.F1)
+			if (e.KeyCode == Keys.F1 && 주소2.Text.Length > 0)
 			{
 				Clipboard.SetText(주소2.Text);
 			}
 		}
 		private void 대표자명_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.F1)
+			if (e.KeyCode == Keys.F1 && 대표자명.Text.Length > 0)
 			{
 				Clipboard.SetText(대표자명.Text);
 			}
@@ -80,7 +80,7 @@ namespace Y
 		//핸드폰번호 
 		private void 휴대폰번호_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.F1)
+			if (e.KeyCode == Keys.F1 && 휴대폰번호.Text.Length > 0)
 			{
 				Clipboard.SetText(휴대폰번호.Text);
 			}
@@ -96,13 +96,13 @@ namespace Y
 				int idx = sVal.IndexOf('[');
 				string productName = (idx >= 0) ? sVal.Substring(0, idx) : sVal;
 
-				Clipboard.SetText(productName);
+				if (productName.Length > 0) Clipboard.SetText(productName);
 			}
 		}
 		
 		private void Email_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.F1)
+			if (e.KeyCode == Keys.F1 && 이메일.Text.Length > 0)
 			{
 				Clipboard.SetText(이메일.Text);
 			}
@@ -162,8 +162,8 @@ namespace Y
 
 			if (byteLength > 90)
 			{
-				// 별도 스레드에서 LMS 발송 코드 실행
-				await Task.Run(() => SMS_GO_LMS(sender, e));
+				// LMS 발송 코드 실행
+				await SMS_GO_LMS(sender, e);
 				return; // 이 프로시저는 종료
 			}
 
@@ -194,7 +194,7 @@ namespace Y
 			}
 
 			string recipient = _SMS_TEL_NUM(휴대폰번호.Text);
-			if (recipient.Length <= 10 || recipient.Length >= 13)
+			if (recipient.Length < 10 || recipient.Length > 13)
 			{
 				MessageBox.Show(휴대폰번호.Text + " 핸드폰 번호가 비정상입니다.\n\nSMS 핸드폰 문자발송 전송 실패");
 				return;
@@ -237,7 +237,7 @@ namespace Y
 
 		}
 
-		private async void SMS_GO_LMS(object sender, EventArgs e)
+		private async Task SMS_GO_LMS(object sender, EventArgs e)
 		{ 
            
             SmsSender smsSender = new SmsSender();
@@ -267,7 +267,7 @@ namespace Y
 			}
 
 			string recipient = _SMS_TEL_NUM(휴대폰번호.Text);
-			if (recipient.Length <= 10 || recipient.Length >= 13)
+			if (recipient.Length < 10 || recipient.Length > 13)
 			{
 				MessageBox.Show(휴대폰번호.Text + " 핸드폰 번호가 비정상입니다.\n\nLMS 문자발송 실패");
 				return;
