@@ -95,6 +95,11 @@ namespace Y.Tests
                     Assert.Equal(fonts.Font.Name, Ui.Get<TextBox>(setup, "sk_font2").Text);
                     Assert.Equal(fonts.Font.Size.ToString(), Ui.Get<TextBox>(setup, "sk_font_s2").Text);
                     Assert.Equal(fonts.Font.Bold, Ui.Get<CheckBox>(setup, "sk_font_b2").Checked);
+
+                    // An empty size box opens the dialog too.
+                    Ui.Get<TextBox>(setup, "km_font_s2").Text = "";
+                    Ui.Call(Ui.Get<TextBox>(setup, "km_font2"), "OnEnter", EventArgs.Empty);
+                    Assert.Equal(fonts.Font.Name, Ui.Get<TextBox>(setup, "km_font2").Text);
                 }
             });
         }

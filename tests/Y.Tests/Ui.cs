@@ -157,6 +157,8 @@ namespace Y.Tests
                 else if (handlers.TryGetValue(name, out Action<Form> handler))
                 {
                     seen.Add(f);
+                    // A dialog that keeps its window (a FontDialog) is answered again when shown again.
+                    f.VisibleChanged += (s, e) => { if (!f.Visible) seen.Remove(f); };
                     // Run after this tick, so that the timer can answer the dialogs the handler opens.
                     f.BeginInvoke((Action)(() => handler(f)));
                 }

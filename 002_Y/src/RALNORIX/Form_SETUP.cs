@@ -523,11 +523,11 @@ namespace RALNORIX
             Font font;
             if (this.km_font_b.Checked)
             {
-                font = new Font(this.km_font.Text, (float)this._i(this.km_font_s.Text), FontStyle.Bold);
+                font = new Font(this.km_font.Text, Math.Max(this._F(this.km_font_s.Text), 1F), FontStyle.Bold);
             }
             else
             {
-                font = new Font(this.km_font.Text, (float)this._i(this.km_font_s.Text));
+                font = new Font(this.km_font.Text, Math.Max(this._F(this.km_font_s.Text), 1F));
             }
             this.fontD.Font = font;
             this.fontD.ShowDialog();
@@ -542,11 +542,11 @@ namespace RALNORIX
             Font font;
             if (this.km_font_b2.Checked)
             {
-                font = new Font(this.km_font2.Text, (float)this._i(this.km_font_s2.Text), FontStyle.Bold);
+                font = new Font(this.km_font2.Text, Math.Max(this._F(this.km_font_s2.Text), 1F), FontStyle.Bold);
             }
             else
             {
-                font = new Font(this.km_font2.Text, (float)this._i(this.km_font_s2.Text));
+                font = new Font(this.km_font2.Text, Math.Max(this._F(this.km_font_s2.Text), 1F));
             }
             this.fontD.Font = font;
             this.fontD.ShowDialog();
@@ -561,11 +561,11 @@ namespace RALNORIX
             Font font;
             if (this.sk_font_b.Checked)
             {
-                font = new Font(this.sk_font.Text, (float)this._i(this.sk_font_s.Text), FontStyle.Bold);
+                font = new Font(this.sk_font.Text, Math.Max(this._F(this.sk_font_s.Text), 1F), FontStyle.Bold);
             }
             else
             {
-                font = new Font(this.sk_font.Text, (float)this._i(this.sk_font_s.Text));
+                font = new Font(this.sk_font.Text, Math.Max(this._F(this.sk_font_s.Text), 1F));
             }
             this.fontD.Font = font;
             this.fontD.ShowDialog();
@@ -580,11 +580,11 @@ namespace RALNORIX
             Font font;
             if (this.sk_font_b2.Checked)
             {
-                font = new Font(this.sk_font2.Text, (float)this._i(this.sk_font_s2.Text), FontStyle.Bold);
+                font = new Font(this.sk_font2.Text, Math.Max(this._F(this.sk_font_s2.Text), 1F), FontStyle.Bold);
             }
             else
             {
-                font = new Font(this.sk_font2.Text, (float)this._i(this.sk_font_s2.Text));
+                font = new Font(this.sk_font2.Text, Math.Max(this._F(this.sk_font_s2.Text), 1F));
             }
             this.fontD.Font = font;
             this.fontD.ShowDialog();
