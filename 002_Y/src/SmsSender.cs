@@ -151,7 +151,7 @@ public class SmsSender
                 {
                     new { to = to }       // ✅ 수신번호
                 },
-                reserveTime = scheduledDate?.ToString("yyyy-MM-ddTHH:mm:ss") // 예약 발송
+                reserveTime = scheduledDate?.ToString("yyyy-MM-dd HH:mm") // 예약 발송
             };
 
             // Ignoring nulls leaves reserveTime out entirely when no schedule is given.
@@ -207,7 +207,7 @@ public class SmsSender
                 {
                     new { to = to }         // ✅ 수신번호
                 },
-                reserveTime = scheduledDate?.ToString("yyyy-MM-ddTHH:mm:ss") // 예약 발송
+                reserveTime = scheduledDate?.ToString("yyyy-MM-dd HH:mm") // 예약 발송
             };
 
             string jsonBody = Newtonsoft.Json.JsonConvert.SerializeObject(body, new Newtonsoft.Json.JsonSerializerSettings
