@@ -153,13 +153,14 @@ namespace RALNORIX
                 return;
             }
 
-            PrintDocument printDocument = CreatePrintDocument(checkedLabels);
-
-            PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
-            printPreviewDialog.Document = printDocument;
-            printPreviewDialog.Width = 1000;
-            printPreviewDialog.Height = 760;
-            printPreviewDialog.ShowDialog();
+            using (PrintDocument printDocument = CreatePrintDocument(checkedLabels))
+            using (PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog())
+            {
+                printPreviewDialog.Document = printDocument;
+                printPreviewDialog.Width = 1000;
+                printPreviewDialog.Height = 760;
+                printPreviewDialog.ShowDialog();
+            }
         }
 
         private void btnPrint_Click(object sender, EventArgs e)

@@ -96,8 +96,8 @@ namespace Y
 
         private void button12_Click(object sender, EventArgs e)
         {
-            RALNORIX.Form_LIST f = new RALNORIX.Form_LIST();
-            f.ShowDialog(this);
+            using (RALNORIX.Form_LIST f = new RALNORIX.Form_LIST())
+                f.ShowDialog(this);
             // If the list window sets neither value, this shows just " - ".
             등급.Text = Form1._s1 + " - " + Form1._s2;
         }
