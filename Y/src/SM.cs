@@ -12,13 +12,13 @@ internal class SM
     string s;
     string to_day;
 
-    public string PrgStartDIR()
+    public string PrgStartPath()
     {
         s = System.Reflection.Assembly.GetExecutingAssembly().Location;
         return s;
     }
 
-    public string PrgStartDIR2()
+    public string PrgStartDIR()
     {
         // Appends the directory separator so callers can concatenate a file name directly onto
         // the folder path.
@@ -68,10 +68,10 @@ internal class SM
         else
         {
             int intSUM = 0;
-            string luhnStr = "137137135";
+            string weights = "137137135";
 
             // Multiplies each of the first nine digits by its weight and sums them.
-            for (int i = 0; i < luhnStr.Length; i++) intSUM += (int)char.GetNumericValue(cpIdenti[i]) * (int)char.GetNumericValue(luhnStr[i]);
+            for (int i = 0; i < weights.Length; i++) intSUM += (int)char.GetNumericValue(cpIdenti[i]) * (int)char.GetNumericValue(weights[i]);
             // Adds the tens digit of the ninth digit times 5, e.g. digit 7 gives 35 / 10 = 3.
             intSUM += ((int)char.GetNumericValue(cpIdenti[8]) * 5 / 10);
             intSUM %= 10;

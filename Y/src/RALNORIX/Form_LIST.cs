@@ -22,7 +22,7 @@ namespace RALNORIX
 
         private string ListFile()
         {
-            return sm.PrgStartDIR2() + "LIST.xml";
+            return sm.PrgStartDIR() + "LIST.xml";
         }
 
         private void Form_LIST_Load(object sender, EventArgs e)

@@ -16,10 +16,10 @@ namespace RALNORIX
         public static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
 
         [DllImport("kernel32", EntryPoint = "GetPrivateProfileInt")]
-        public static extern uint GetPrivateProfileInt(string lpAppName, string lpKeyName, int nDefalut, string lpFileName);
+        public static extern uint GetPrivateProfileInt(string lpAppName, string lpKeyName, int nDefault, string lpFileName);
 
         [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
-        private static extern int GetPrivateProfileString(string section, string key, string Defalut, StringBuilder retVal, int size, string lpFileName);
+        private static extern int GetPrivateProfileString(string section, string key, string defaultValue, StringBuilder retVal, int size, string lpFileName);
 
         private double return_double;
 
@@ -171,7 +171,7 @@ namespace RALNORIX
 
         private static SM sm = new SM();
 
-        private static string fn = sm.PrgStartDIR() + "_SETUP.TMD";
+        private static string fn = sm.PrgStartPath() + "_SETUP.TMD";
 
         private static readonly string EncryptionPassword = "ENCRYPTION_PASSWORD_PLACEHOLDER";
 

@@ -23,7 +23,7 @@ namespace Y
             public IntPtr lpData;
         }
 
-        private static double ALL_HW = 0.0, FIEND_HW = 0.0;
+        private static double ALL_HW = 0.0, FIND_HW = 0.0;
         private static int previousWidth = -1;
         private static int previousHeight = -1;
 
@@ -31,7 +31,7 @@ namespace Y
         private static readonly string EncryptionPassword = "ENCRYPTION_PASSWORD_PLACEHOLDER";
 
         [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
-        private static extern int GetPrivateProfileString(string section, string key, string Defalut, StringBuilder retVal, int size, string lpFileName);
+        private static extern int GetPrivateProfileString(string section, string key, string defaultValue, StringBuilder retVal, int size, string lpFileName);
 
         // The grid and the report code read cells by these positions.
         private static readonly string[] Table1Columns = { "번호", "상호명", "미수금", "전화", "대표자명", "휴대폰번호", "이메일", "팩스", "주소1", "주소2", "우편번호", "사업자번호", "담당자", "유입경로", "주문번호", "결제방법", "메모", "거래분류", "가입일", "만기일", "구매상품", "수량", "등급" };
@@ -58,13 +58,13 @@ namespace Y
 
             InitializeComponent();
 
-            ALL_HW = FIEND_HW = Table1.Rows.Count;
-            TextSee();
+            ALL_HW = FIND_HW = Table1.Rows.Count;
+            ShowCounts();
         }
 
         private string Table1File()
         {
-            return sm.PrgStartDIR2() + "Table1.xml";
+            return sm.PrgStartDIR() + "Table1.xml";
         }
 
         private void SaveTable1()
@@ -85,9 +85,9 @@ namespace Y
             SaveTable1();
         }
 
-        private void TextSee()
+        private void ShowCounts()
         {
-            lblCount.Text = "전체 회원: " + _CM(ALL_HW) + " 명    검색: " + _CM(FIEND_HW) + " 명";
+            lblCount.Text = "전체 회원: " + _CM(ALL_HW) + " 명    검색: " + _CM(FIND_HW) + " 명";
         }
 
         private void MSG(string s)

@@ -18,7 +18,7 @@ namespace Y
 	
 		private void MN_BAK_UP_SV_Click(object sender, EventArgs e)
         {
-			string dirPath = sm.PrgStartDIR2();
+			string dirPath = sm.PrgStartDIR();
 			string filePath = dirPath + "BakW.exe";
 
 			Process.Start(filePath);
@@ -42,11 +42,11 @@ namespace Y
 			this.Height = grdY + 490;
 
 			// button16의 X 좌표와 폭을 가져옵니다.
-			int button21X = button16.Location.X;
-			int button21Width = button16.Width;
+			int button16X = button16.Location.X;
+			int button16Width = button16.Width;
 
 			// 폼의 Width를 button16의 X 좌표 + 폭 + 30으로 설정합니다.
-			this.Width = button21X + button21Width + 30;
+			this.Width = button16X + button16Width + 30;
 		}
 
 		private void button18_Click(object sender, EventArgs e)
@@ -169,7 +169,7 @@ namespace Y
 
 			SmsSender smsSender = new SmsSender();
 
-			string fn = sm.PrgStartDIR() + "_SETUP.TMD";
+			string fn = sm.PrgStartPath() + "_SETUP.TMD";
 			StringBuilder ss = new StringBuilder(255);
 
 			GetPrivateProfileString("A", "HW_SMS1", "", ss, 300, fn);
@@ -242,7 +242,7 @@ namespace Y
            
             SmsSender smsSender = new SmsSender();
 
-			string fn = sm.PrgStartDIR() + "_SETUP.TMD";
+			string fn = sm.PrgStartPath() + "_SETUP.TMD";
 			StringBuilder ss = new StringBuilder(255);
 
 			GetPrivateProfileString("A", "HW_SMS1", "", ss, 300, fn);
@@ -410,7 +410,7 @@ namespace Y
 
 			// 초기 설정
 			SmsSender smsSender = new SmsSender();
-			string fn = sm.PrgStartDIR() + "_SETUP.TMD";
+			string fn = sm.PrgStartPath() + "_SETUP.TMD";
 			StringBuilder ss = new StringBuilder(255);
 
 			GetPrivateProfileString("A", "HW_SMS1", "", ss, 300, fn);
@@ -568,7 +568,7 @@ namespace Y
 			if (result != DialogResult.Yes) return;
 
 			SmsSender smsSender = new SmsSender();
-			string fn = sm.PrgStartDIR() + "_SETUP.TMD";
+			string fn = sm.PrgStartPath() + "_SETUP.TMD";
 			StringBuilder ss = new StringBuilder(255);
 
 			GetPrivateProfileString("A", "HW_SMS1", "", ss, 300, fn);
@@ -768,9 +768,9 @@ namespace Y
 				// 만기일 컬럼이 오늘보다 크거나 같은 경우만 필터링
 				table1BindingSource.Filter = $"만기일 >= {todayInt}";
 
-				FIEND_HW = (table1BindingSource.List as System.Data.DataView).Count;
+				FIND_HW = (table1BindingSource.List as System.Data.DataView).Count;
 
-				TextSee();
+				ShowCounts();
 
 
 			}
@@ -805,9 +805,9 @@ namespace Y
 				// 만기일이 오늘 이상이고 targetInt 이하인 고객만 필터링
 				table1BindingSource.Filter = $"만기일 >= {todayInt} AND 만기일 <= {targetInt}";
 
-				FIEND_HW = (table1BindingSource.List as System.Data.DataView).Count;
+				FIND_HW = (table1BindingSource.List as System.Data.DataView).Count;
 
-				TextSee();
+				ShowCounts();
 			}
 			catch (Exception ex)
 			{
