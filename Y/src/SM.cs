@@ -9,21 +9,16 @@ using System.Windows.Forms;
 /// </summary>
 internal class SM
 {
-    string s;
-    string to_day;
-
     public string PrgStartPath()
     {
-        s = System.Reflection.Assembly.GetExecutingAssembly().Location;
-        return s;
+        return System.Reflection.Assembly.GetExecutingAssembly().Location;
     }
 
     public string PrgStartDIR()
     {
         // Appends the directory separator so callers can concatenate a file name directly onto
         // the folder path.
-        s = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + System.IO.Path.DirectorySeparatorChar;
-        return s; 
+        return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + System.IO.Path.DirectorySeparatorChar;
     }
 
     /// <summary>
@@ -43,14 +38,12 @@ internal class SM
     {
         // Takes the first 10 characters of the culture-dependent date text and drops hyphens, so
         // "2024-03-05 ..." becomes "20240305"; other date formats give other results.
-        to_day = System.DateTime.Today.ToString().Substring(0, 10).Replace("-", "");
-        return to_day;
+        return System.DateTime.Today.ToString().Substring(0, 10).Replace("-", "");
     }
 
     public string TO_Day2()
     {
-        to_day = System.DateTime.Today.ToString().Substring(0, 10);
-        return to_day;
+        return System.DateTime.Today.ToString().Substring(0, 10);
     }
 
     /// <summary>

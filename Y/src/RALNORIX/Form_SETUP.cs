@@ -21,16 +21,6 @@ namespace RALNORIX
         [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
         private static extern int GetPrivateProfileString(string section, string key, string defaultValue, StringBuilder retVal, int size, string lpFileName);
 
-        private double return_double;
-
-        private int return_int;
-
-        private int return_int2;
-
-        private string return_string;
-
-        private float return_float;
-
         private TextBox km_x;
 
         private Label label2;
@@ -174,14 +164,6 @@ namespace RALNORIX
         private static string fn = sm.PrgStartPath() + "_SETUP.TMD";
 
         private static readonly string EncryptionPassword = "ENCRYPTION_PASSWORD_PLACEHOLDER";
-
-        private string t7 = "A";
-
-        private string t8 = "P";
-
-        private string t5 = "Y";
-
-        private string t6 = "M";
 
         private IContainer components = null;
 
@@ -440,15 +422,13 @@ namespace RALNORIX
             string text = "";
             while (num < s.Length)
             {
-                if (s[num] == 49 || s[num] == 50 || s[num] == 51 || s[num] == 52 || s[num] == 53 || s[num] == 54 || s[num] == 55 || s[num] == 56 || s[num] == 57 || s[num] == 48 || s[num] == 45 || s[num] == '.')
+                if (s[num] == '1' || s[num] == '2' || s[num] == '3' || s[num] == '4' || s[num] == '5' || s[num] == '6' || s[num] == '7' || s[num] == '8' || s[num] == '9' || s[num] == '0' || s[num] == '-' || s[num] == '.')
                 {
                     text += s[num].ToString();
                 }
                 num++;
             }
-            s = text;
-            return_string = s;
-            return return_string;
+            return text;
         }
 
         private double _D(string s)
@@ -457,7 +437,7 @@ namespace RALNORIX
             string text = "";
             while (num < s.Length)
             {
-                if (s[num] == 49 || s[num] == 50 || s[num] == 51 || s[num] == 52 || s[num] == 53 || s[num] == 54 || s[num] == 55 || s[num] == 56 || s[num] == 57 || s[num] == 48 || s[num] == 45 || s[num] == '.')
+                if (s[num] == '1' || s[num] == '2' || s[num] == '3' || s[num] == '4' || s[num] == '5' || s[num] == '6' || s[num] == '7' || s[num] == '8' || s[num] == '9' || s[num] == '0' || s[num] == '-' || s[num] == '.')
                 {
                     text += s[num].ToString();
                 }
@@ -469,14 +449,12 @@ namespace RALNORIX
                 return 0.0;
             }
 
-            return_double = 0.0;
             if (s.Length == 0)
             {
                 return 0.0;
             }
 
-            return_double = Convert.ToDouble(s);
-            return return_double;
+            return Convert.ToDouble(s);
         }
 
         private string _S(double i)
@@ -486,8 +464,7 @@ namespace RALNORIX
 
         private float _F(string s)
         {
-            return_float = (float)_D(s);
-            return return_float;
+            return (float)_D(s);
         }
 
         private int _i(string s)
@@ -496,7 +473,7 @@ namespace RALNORIX
             string text = "";
             while (num < s.Length)
             {
-                if (s[num] == 49 || s[num] == 50 || s[num] == 51 || s[num] == 52 || s[num] == 53 || s[num] == 54 || s[num] == 55 || s[num] == 56 || s[num] == 57 || s[num] == 48 || s[num] == 45 || s[num] == '.')
+                if (s[num] == '1' || s[num] == '2' || s[num] == '3' || s[num] == '4' || s[num] == '5' || s[num] == '6' || s[num] == '7' || s[num] == '8' || s[num] == '9' || s[num] == '0' || s[num] == '-' || s[num] == '.')
                 {
                     text += s[num].ToString();
                 }
@@ -508,14 +485,12 @@ namespace RALNORIX
                 return 0;
             }
 
-            return_int = 0;
             if (s.Length == 0)
             {
                 return 0;
             }
 
-            return_int = (short)Convert.ToDouble(s);
-            return return_int;
+            return (short)Convert.ToDouble(s);
         }
 
         private void km_font_Enter(object sender, EventArgs e)

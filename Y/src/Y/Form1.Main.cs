@@ -112,7 +112,7 @@ namespace Y
             string text = "";
             while (num < s.Length)
             {
-                if (s[num] == 49 || s[num] == 50 || s[num] == 51 || s[num] == 52 || s[num] == 53 || s[num] == 54 || s[num] == 55 || s[num] == 56 || s[num] == 57 || s[num] == 48 || s[num] == 45 || s[num] == '.')
+                if (s[num] == '1' || s[num] == '2' || s[num] == '3' || s[num] == '4' || s[num] == '5' || s[num] == '6' || s[num] == '7' || s[num] == '8' || s[num] == '9' || s[num] == '0' || s[num] == '-' || s[num] == '.')
                 {
                     text += s[num].ToString();
                 }
