@@ -145,11 +145,11 @@ public class SmsSender
                 type = "SMS",
                 contentType = "COMM",
                 countryCode = "82",
-                from = from,              // ✅ 발신번호
-                content = content,        // ✅ 메시지 내용
+                from = from,              // 발신번호
+                content = content,        // 메시지 내용
                 messages = new[]
                 {
-                    new { to = to }       // ✅ 수신번호
+                    new { to = to }       // 수신번호
                 },
                 reserveTime = scheduledDate?.ToString("yyyy-MM-dd HH:mm") // 예약 발송
             };
@@ -200,12 +200,12 @@ public class SmsSender
                 type = "LMS",
                 contentType = "COMM",
                 countryCode = "82",
-                from = from,                // ✅ 발신번호
-                subject = subject,          // ✅ 메시지 제목
-                content = content,          // ✅ 메시지 내용
+                from = from,                // 발신번호
+                subject = subject,          // 메시지 제목
+                content = content,          // 메시지 내용
                 messages = new[]
                 {
-                    new { to = to }         // ✅ 수신번호
+                    new { to = to }         // 수신번호
                 },
                 reserveTime = scheduledDate?.ToString("yyyy-MM-dd HH:mm") // 예약 발송
             };
@@ -256,13 +256,13 @@ public class SmsSender
             {
                 type = "LMS",
                 contentType = "COMM",
-                countryCode = "82",          // ✅ 대한민국 국가 코드
-                from = from,                // ✅ 발신번호
-                subject = subject,          // ✅ 메시지 제목
-                content = content,          // ✅ 메시지 내용
+                countryCode = "82",          // 대한민국 국가 코드
+                from = from,                // 발신번호
+                subject = subject,          // 메시지 제목
+                content = content,          // 메시지 내용
                 messages = new[]
                 {
-                    new { to = to }         // ✅ 수신번호
+                    new { to = to }         // 수신번호
                 }
             };
             string jsonBody = Newtonsoft.Json.JsonConvert.SerializeObject(body);

@@ -13,15 +13,12 @@ namespace RALNORIX
 {
     public partial class Form_DM_Label : Form
     {
-        #region 상단
         private readonly List<LabelItem> labelList = new List<LabelItem>();
 
         private readonly string settingsFilePath = Path.Combine(
             Application.UserAppDataPath,
             "DM_Label_PrintSettings.ini");
-        #endregion
 
-        #region 둘째
         // ====== 라벨 설정값 ======
         private int colCount = 3;       // 가로 개수
         private int rowCount = 8;       // 세로 개수
@@ -51,7 +48,7 @@ namespace RALNORIX
         #endregion
 
         private const float PRINTER_MARGIN = 5f;
-        #endregion
+
         public Form_DM_Label()
         {
             InitializeComponent();

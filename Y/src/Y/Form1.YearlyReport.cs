@@ -23,7 +23,7 @@ namespace Y
                 DateTime now = DateTime.Today;
                 int todayInt = int.Parse(now.ToString("yyyyMMdd"));
 
-                // ── 1단계: 그리드 데이터 수집 ──
+                // ── 그리드 데이터 수집 ──
                 Dictionary<int, int> yearCount = new Dictionary<int, int>();
                 Dictionary<string, int> monthCount = new Dictionary<string, int>();
                 Dictionary<int, Dictionary<string, int>> yearByCategory = new Dictionary<int, Dictionary<string, int>>();
@@ -95,7 +95,7 @@ namespace Y
                     if (!quarterlyCount.ContainsKey(y)) quarterlyCount[y] = new int[4];
                 }
 
-                // ── 2단계: 데이터 배열 생성 ──
+                // ── 데이터 배열 생성 ──
                 List<int> yearLabels = new List<int>(yearCount.Keys);
                 // Dictionary key order is not guaranteed, so the years are sorted. counts, diffs,
                 // growthRates and cumulativeData are all built by index from this order and must

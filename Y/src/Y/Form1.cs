@@ -459,7 +459,7 @@ namespace Y
 
 				sentIndex++;
 
-				// ✅ 현재 발송 건 표시
+				// 현재 발송 건 표시
 				LV_3.Text = $"[{sentIndex} / {targetCount}] 문자 발송 중...";
 				LV_3.Refresh();
 				
@@ -508,7 +508,7 @@ namespace Y
 			int byteLength = Encoding.Default.GetByteCount(messageContent);
 			bool isLMS = byteLength > 90;
 
-			// ✅ 날짜 파싱
+			// 날짜 파싱
 			string sendDateText = SENDING_DAY.Text.Trim();
 			string[] formats = { "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd" };
 
