@@ -390,17 +390,16 @@ namespace RALNORIX
                 // because the fonts are also created with GraphicsUnit.Millimeter.
                 g.PageUnit = GraphicsUnit.Millimeter;
 
-                float pageWidth = 210f;   // A4 사이즈
-                float pageHeight = 297f;
+                float pageWidth = A4_WIDTH_MM;   // A4 사이즈
+                float pageHeight = A4_HEIGHT_MM;
 
                 float startX = PRINTER_MARGIN + marginLeft;     // 5mm 기본 + 조정 여백
                 float startY = PRINTER_MARGIN + marginTop;
 
-                float printWidth = pageWidth - 10f - marginLeft - marginRight;      // 양쪽 5mm 제거
-                float printHeight = pageHeight - 10f - marginTop - marginBottom;    // 여백 조정
+                float printWidth = pageWidth - (PRINTER_MARGIN * 2) - marginLeft - marginRight;      // 양쪽 5mm 제거
+                float printHeight = pageHeight - (PRINTER_MARGIN * 2) - marginTop - marginBottom;    // 여백 조정
 
-                // This uses the same formula as CalculateLabelWidth and CalculateLabelHeight. The
-                // literal 10f equals PRINTER_MARGIN * 2, so the two must change together.
+                // This uses the same formula as CalculateLabelWidth and CalculateLabelHeight.
                 labelWidth = (printWidth - (gapX * (colCount - 1))) / colCount;
                 labelHeight = (printHeight - (gapY * (rowCount - 1))) / rowCount;
 

@@ -160,7 +160,7 @@ namespace Y
 			string messageText = SMS_T.Text.Trim();
 			int byteLength = Encoding.Default.GetByteCount(messageText);
 
-			if (byteLength > 90)
+			if (byteLength > smsLimit)
 			{
 				// LMS 발송 코드 실행
 				await SMS_GO_LMS(sender, e);
@@ -352,7 +352,7 @@ namespace Y
 			}
 
 			int byteLength = Encoding.Default.GetByteCount(messageContent);
-			bool isLMS = byteLength > 90;
+			bool isLMS = byteLength > smsLimit;
 
 			// 전송 대상 건수 계산
 			int targetCount = 0;
@@ -506,7 +506,7 @@ namespace Y
 			}
 
 			int byteLength = Encoding.Default.GetByteCount(messageContent);
-			bool isLMS = byteLength > 90;
+			bool isLMS = byteLength > smsLimit;
 
 			// 날짜 파싱
 			string sendDateText = SENDING_DAY.Text.Trim();
