@@ -125,7 +125,7 @@ public class SmsSender
     /// <summary>
     /// Like SendSmsAsync but can schedule the send; a null date sends immediately.
     /// </summary>
-    public async Task<bool> SendSmsAsync2(string to, string from, string content, DateTime? scheduledDate = null)
+    public async Task<bool> SendScheduledSmsAsync(string to, string from, string content, DateTime? scheduledDate = null)
     {
         if (string.IsNullOrEmpty(from))
             from = TEL_num;
@@ -180,7 +180,7 @@ public class SmsSender
     /// <summary>
     /// Long message with a subject, optionally scheduled; a null date sends immediately.
     /// </summary>
-    public async Task<bool> SendLmsAsync2(string to, string from, string subject, string content, DateTime? scheduledDate = null)
+    public async Task<bool> SendScheduledLmsAsync(string to, string from, string subject, string content, DateTime? scheduledDate = null)
     {
         if (string.IsNullOrEmpty(from))
             from = TEL_num;

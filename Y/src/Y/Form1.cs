@@ -486,7 +486,7 @@ namespace Y
 		}
 	
 
-		private async void SendBulkSMS_NaverAPI2()
+		private async void SendScheduledBulkSMS_NaverAPI()
 		{
 			int start = (int)_i(e_SMS_From);
 			int end = (int)_i(e_SMS_To);
@@ -614,11 +614,11 @@ namespace Y
 				if (isLMS)
 				{
 					string subject = "안내";
-					isSent = await smsSender.SendLmsAsync2(phone, "", subject, messageContent, isScheduled ? scheduledDate : (DateTime?)null);
+					isSent = await smsSender.SendScheduledLmsAsync(phone, "", subject, messageContent, isScheduled ? scheduledDate : (DateTime?)null);
 				}
 				else
 				{
-					isSent = await smsSender.SendSmsAsync2(phone, "", messageContent, isScheduled ? scheduledDate : (DateTime?)null);
+					isSent = await smsSender.SendScheduledSmsAsync(phone, "", messageContent, isScheduled ? scheduledDate : (DateTime?)null);
 				}
 
 
@@ -716,7 +716,7 @@ namespace Y
 		{
 			if (SENDING_DAY.Text.Length > 7)
 			{
-                SendBulkSMS_NaverAPI2();
+                SendScheduledBulkSMS_NaverAPI();
             }
 			else
 			{
