@@ -77,7 +77,7 @@ namespace Y
                     // 00:00" gives 20240315.
                     if (mangiStr.Length >= 8) int.TryParse(mangiStr.Substring(0, 8), out mangiInt);
 
-                    double sammount = _D(r.Cells[2].Value?.ToString() ?? "0");
+                    double amount = _D(r.Cells[2].Value?.ToString() ?? "0");
                     string category = r.Cells[17].Value?.ToString() ?? "";
                     if (string.IsNullOrEmpty(category)) category = "전체";
 
@@ -96,7 +96,7 @@ namespace Y
                     {
                         // 유효 (만기 도래 전 = 정상)
                         validCount++;
-                        totalValidAmount += sammount;
+                        totalValidAmount += amount;
 
                         if (mangiInt == todayInt) todayDueCount++;
                         // The D-3 to D-30 buckets are cumulative, not exclusive, so an item due
@@ -135,7 +135,7 @@ namespace Y
                     {
                         // 만기 초과 (MANGI MISSED)
                         expiredCount++;
-                        totalExpiredAmount += sammount;
+                        totalExpiredAmount += amount;
 
                         try
                         {

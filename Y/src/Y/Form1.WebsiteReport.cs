@@ -32,8 +32,8 @@ namespace Y
                 long[] chPrice = new long[5];          // 미수금 합 (채널별)
                 Dictionary<int, int[]> chYearMap = new Dictionary<int, int[]>();
 
-                int[] mRedN = new int[12], mRed11 = new int[12], mRedCP = new int[12], mRedAS = new int[12], mRedDF = new int[12];
-                int[][] monthAll = { mRedN, mRed11, mRedCP, mRedAS, mRedDF };
+                int[] mRegN = new int[12], mReg11 = new int[12], mRegCP = new int[12], mRegAS = new int[12], mRegDF = new int[12];
+                int[][] monthAll = { mRegN, mReg11, mRegCP, mRegAS, mRegDF };
 
                 Dictionary<string, int[]> contractMap = new Dictionary<string, int[]>();
                 Dictionary<string, int[]> gradeMap = new Dictionary<string, int[]>();
@@ -88,11 +88,11 @@ namespace Y
                     // without a readable end date are in neither count, so active plus expired can
                     // be less than the channel total.
                     if (endInt > 0) { if (endInt >= todayInt) cntA[ci]++; else cntM[ci]++; }
-                    string lsn = row.Cells[17].Value?.ToString() ?? "";
+                    string contractType = row.Cells[17].Value?.ToString() ?? "";
                     // Blank or whitespace-only values are skipped. The key is the untrimmed text,
                     // so values that differ only in surrounding spaces become separate categories.
                     // The same applies to grades below.
-                    if (lsn.Trim().Length > 0) { if (!contractMap.ContainsKey(lsn)) contractMap[lsn] = new int[5]; contractMap[lsn][ci]++; }
+                    if (contractType.Trim().Length > 0) { if (!contractMap.ContainsKey(contractType)) contractMap[contractType] = new int[5]; contractMap[contractType][ci]++; }
                     string grade = row.Cells[22].Value?.ToString() ?? "";
                     if (grade.Trim().Length > 0) { if (!gradeMap.ContainsKey(grade)) gradeMap[grade] = new int[5]; gradeMap[grade][ci]++; }
                 }
