@@ -24,8 +24,6 @@ namespace Y
         }
 
         private static double ALL_HW = 0.0, FIND_HW = 0.0;
-        private static int previousWidth = -1;
-        private static int previousHeight = -1;
 
         // 암호화에 사용할 비밀번호
         private static readonly string EncryptionPassword = "ENCRYPTION_PASSWORD_PLACEHOLDER";
