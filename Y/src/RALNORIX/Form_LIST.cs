@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace RALNORIX
 {
     /// <summary>
-    /// 등급 목록: the user picks a row (double-click or Enter), which fills Y.Form1._s1 (code) and
-    /// Y.Form1._s2 (name). The list is kept in LIST.xml beside the program.
+    /// 등급 목록: the user picks a row (double-click or Enter), which fills Y.Form1._gradeCode and
+    /// Y.Form1._gradeName. The list is kept in LIST.xml beside the program.
     /// </summary>
     public partial class Form_LIST : Form
     {
@@ -53,8 +53,8 @@ namespace RALNORIX
                 return;
             }
 
-            Y.Form1._s1 = Convert.ToString(grdList.Rows[rowIndex].Cells[0].Value);
-            Y.Form1._s2 = Convert.ToString(grdList.Rows[rowIndex].Cells[1].Value);
+            Y.Form1._gradeCode = Convert.ToString(grdList.Rows[rowIndex].Cells[0].Value);
+            Y.Form1._gradeName = Convert.ToString(grdList.Rows[rowIndex].Cells[1].Value);
             Close();
         }
 

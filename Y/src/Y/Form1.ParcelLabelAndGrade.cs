@@ -13,8 +13,8 @@ namespace Y
         /// Filled in from outside this form; button12_Click reads both after the list window
         /// closes.
         /// </summary>
-        public static string _s1;
-        public static string _s2;
+        public static string _gradeCode;
+        public static string _gradeName;
 
         private void Menu_PRINT_P_Click(object sender, EventArgs e)
         {
@@ -99,7 +99,7 @@ namespace Y
             using (RALNORIX.Form_LIST f = new RALNORIX.Form_LIST())
                 f.ShowDialog(this);
             // If the list window sets neither value, this shows just " - ".
-            등급.Text = Form1._s1 + " - " + Form1._s2;
+            등급.Text = Form1._gradeCode + " - " + Form1._gradeName;
         }
     }
 }
